@@ -1,0 +1,9 @@
+namespace Loader
+{
+    /// <summary>
+    /// Empty class with no members and no state.
+    /// </summary>
+    public class Placeholder
+    {
+    }
+}

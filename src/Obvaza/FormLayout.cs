@@ -1,0 +1,76 @@
+using System;
+using System.Collections;
+using System.Drawing;
+ 
+namespace Obvaza
+{
+	/// <summary>
+	/// Static store of window positions keyed by form name; "Form1" is treated as the main window
+	/// and every other key as a companion.
+	/// </summary>
+	internal class FormLayout
+	{
+		public static string JoinEntries()
+		{
+			string text = "";
+			// Each entry becomes "key value|", in sorted key order, so the line ends with a
+			// trailing delimiter and is empty when there are no entries.
+			for (int i = 0; i < FormLayout.Entries.Count; i++)
+			{
+				string previous = text;
+				text = string.Concat(new object[]
+				{
+					previous,
+					FormLayout.Entries.GetKey(i),
+					" ",
+					FormLayout.Entries.GetByIndex(i),
+					"|"
+				});
+			}
+			return text;
+		}
+		public static void UpdateOffsets(string formName)
+		{
+			if (formName == "Form1")
+			{
+				for (int i = 0; i < FormLayout.ShiftPoints.Count; i++)
+				{
+					string text = (string)FormLayout.ShiftPoints.GetKey(i);
+					if (text != "Form1")
+					{
+						Point point = (Point)FormLayout.BasePoints["Form1"];
+						Point point2 = (Point)FormLayout.ShiftPoints["Form1"];
+						Point point3 = (Point)FormLayout.BasePoints[text];
+						Point point4 = (Point)FormLayout.ShiftPoints[text];
+						// X offset is the main window's right edge (base plus shift) minus the
+						// companion's right edge; Y is the companion's top minus the main's, e.g.
+						// main 100+300, companion 500+200 gives x=-300.
+						int x = point.X + point2.X - point3.X - point4.X;
+						int y = point3.Y - point.Y;
+						FormLayout.ResultPoints[text] = new Point(x, y);
+					}
+				}
+				return;
+			}
+			// A companion update needs both its own and Form1's base and shift entries, otherwise
+			// it is skipped.
+			if (FormLayout.BasePoints.Contains(formName) && FormLayout.BasePoints.Contains("Form1") && FormLayout.ShiftPoints.Contains("Form1"))
+			{
+				Point point5 = (Point)FormLayout.BasePoints["Form1"];
+				Point point6 = (Point)FormLayout.ShiftPoints["Form1"];
+				Point point7 = (Point)FormLayout.BasePoints[formName];
+				Point point8 = (Point)FormLayout.ShiftPoints[formName];
+				int x2 = point5.X + point6.X - point7.X - point8.X;
+				int y2 = point7.Y - point5.Y;
+				FormLayout.ResultPoints[formName] = new Point(x2, y2);
+			}
+		}
+		public static SortedList BasePoints = new SortedList();
+		public static SortedList ShiftPoints = new SortedList();
+		public static SortedList ResultPoints = new SortedList();
+		public static bool IsReady = false;
+		public static bool IsActive = false;
+		public static SortedList Entries = new SortedList();
+		public static SortedList Labels = new SortedList();
+	}
+}
