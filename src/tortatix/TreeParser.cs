@@ -119,7 +119,7 @@ namespace tortatix
             int depth = ((IntPair)entry[2]).Number;
             string entryKey = ((StringPair)entry[0]).Value;
             int nodesDepth = 0;
-            if ((nodes.Count > 2) && (nodes[2].GetType().ToString().IndexOf("kvInt") > 0))
+            if ((nodes.Count > 2) && (nodes[2].GetType().ToString().IndexOf("IntPair") > 0))
             {
                 nodesDepth = ((IntPair)nodes[2]).Number;
             }
@@ -130,16 +130,19 @@ namespace tortatix
                 {
                     if (nodes.Count > 0)
                     {
-                        ArrayList last = (ArrayList)nodes[nodes.Count - 1];
+                        // After an indented line the list ends with a Branch marker, which stands
+                        // for the entry that line was added to.
+                        object tail = nodes[nodes.Count - 1];
+                        ArrayList last = (tail is Branch) ? ((Branch)tail).Children : (ArrayList)tail;
                         int lastDepth = 0;
                         string lastKey = "";
                         if (last.Count > 2)
                         {
-                            if (last[0].GetType().ToString().IndexOf("kvStr") > 0)
+                            if (last[0].GetType().ToString().IndexOf("StringPair") > 0)
                             {
                                 lastKey = ((StringPair)last[0]).Value;
                             }
-                            if (last[2].GetType().ToString().IndexOf("kvInt") > 0)
+                            if (last[2].GetType().ToString().IndexOf("IntPair") > 0)
                             {
                                 lastDepth = ((IntPair)last[2]).Number;
                             }
@@ -154,18 +157,18 @@ namespace tortatix
                         {
                             if (last.Count != 0)
                             {
-                                ArrayList child = (ArrayList)nodes[nodes.Count - 1];
+                                ArrayList child = last;
                                 if (child[2].GetType().ToString().IndexOf("ArrayList") > 0)
                                 {
                                     int childDepth = 0;
                                     string childKey = "";
                                     if (child.Count > 2)
                                     {
-                                        if (child[0].GetType().ToString().IndexOf("kvStr") > 0)
+                                        if (child[0].GetType().ToString().IndexOf("StringPair") > 0)
                                         {
                                             childKey = ((StringPair)child[0]).Value;
                                         }
-                                        if (child[2].GetType().ToString().IndexOf("kvInt") > 0)
+                                        if (child[2].GetType().ToString().IndexOf("IntPair") > 0)
                                         {
                                             childDepth = ((IntPair)child[2]).Number;
                                         }
