@@ -54,7 +54,7 @@ namespace Obvaza
 			}
 			// A companion update needs both its own and Form1's base and shift entries, otherwise
 			// it is skipped.
-			if (FormLayout.BasePoints.Contains(formName) && FormLayout.BasePoints.Contains("Form1") && FormLayout.ShiftPoints.Contains("Form1"))
+			if (FormLayout.BasePoints.Contains(formName) && FormLayout.ShiftPoints.Contains(formName) && FormLayout.BasePoints.Contains("Form1") && FormLayout.ShiftPoints.Contains("Form1"))
 			{
 				Point point5 = (Point)FormLayout.BasePoints["Form1"];
 				Point point6 = (Point)FormLayout.ShiftPoints["Form1"];
