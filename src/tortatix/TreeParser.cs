@@ -130,8 +130,7 @@ namespace tortatix
                 {
                     if (nodes.Count > 0)
                     {
-                        // After an indented line the list ends with a Branch marker, which stands
-                        // for the entry that line was added to.
+                        // A Branch marker at the end stands for the entry that it wraps.
                         object tail = nodes[nodes.Count - 1];
                         ArrayList last = (tail is Branch) ? ((Branch)tail).Children : (ArrayList)tail;
                         int lastDepth = 0;
@@ -195,7 +194,6 @@ namespace tortatix
                                 else
                                 {
                                     last.Add(entry);
-                                    nodes.Add(new Branch(entryKey, last));
                                 }
                             }
                             else

@@ -25,7 +25,7 @@ namespace Obvaza.Tests
         [Fact]
         public void IndentedLinesAreNestedInTheEntryAbove()
         {
-            ArrayList[] entries = TreeParser.Parse("tools:\n  - a\n  - b\nother: x").OfType<ArrayList>().ToArray();
+            ArrayList[] entries = TreeParser.Parse("tools:\n  - a\n  - b\nother: x").Cast<ArrayList>().ToArray();
             Assert.Equal(new[] { "tools||0", "other| x|0" }, entries.Select(Describe));
             Assert.Equal(new[] { "|a|3", "|b|3" }, entries[0].Cast<object>().Skip(3).Select(Describe));
 
