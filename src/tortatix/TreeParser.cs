@@ -130,9 +130,7 @@ namespace tortatix
                 {
                     if (nodes.Count > 0)
                     {
-                        // A Branch marker at the end stands for the entry that it wraps.
-                        object tail = nodes[nodes.Count - 1];
-                        ArrayList last = (tail is Branch) ? ((Branch)tail).Children : (ArrayList)tail;
+                        ArrayList last = (ArrayList)nodes[nodes.Count - 1];
                         int lastDepth = 0;
                         string lastKey = "";
                         if (last.Count > 2)
