@@ -17,10 +17,9 @@ namespace Obvaza
 			// trailing delimiter and is empty when there are no entries.
 			for (int i = 0; i < FormLayout.Entries.Count; i++)
 			{
-				string previous = text;
 				text = string.Concat(new object[]
 				{
-					previous,
+					text,
 					FormLayout.Entries.GetKey(i),
 					" ",
 					FormLayout.Entries.GetByIndex(i),
@@ -35,19 +34,19 @@ namespace Obvaza
 			{
 				for (int i = 0; i < FormLayout.ShiftPoints.Count; i++)
 				{
-					string text = (string)FormLayout.ShiftPoints.GetKey(i);
-					if (text != "Form1")
+					string companion = (string)FormLayout.ShiftPoints.GetKey(i);
+					if (companion != "Form1")
 					{
-						Point point = (Point)FormLayout.BasePoints["Form1"];
-						Point point2 = (Point)FormLayout.ShiftPoints["Form1"];
-						Point point3 = (Point)FormLayout.BasePoints[text];
-						Point point4 = (Point)FormLayout.ShiftPoints[text];
+						Point mainBase = (Point)FormLayout.BasePoints["Form1"];
+						Point mainShift = (Point)FormLayout.ShiftPoints["Form1"];
+						Point companionBase = (Point)FormLayout.BasePoints[companion];
+						Point companionShift = (Point)FormLayout.ShiftPoints[companion];
 						// X offset is the main window's right edge (base plus shift) minus the
 						// companion's right edge; Y is the companion's top minus the main's, e.g.
 						// main 100+300, companion 500+200 gives x=-300.
-						int x = point.X + point2.X - point3.X - point4.X;
-						int y = point3.Y - point.Y;
-						FormLayout.ResultPoints[text] = new Point(x, y);
+						int x = mainBase.X + mainShift.X - companionBase.X - companionShift.X;
+						int y = companionBase.Y - mainBase.Y;
+						FormLayout.ResultPoints[companion] = new Point(x, y);
 					}
 				}
 				return;
@@ -56,13 +55,13 @@ namespace Obvaza
 			// it is skipped.
 			if (FormLayout.BasePoints.Contains(formName) && FormLayout.ShiftPoints.Contains(formName) && FormLayout.BasePoints.Contains("Form1") && FormLayout.ShiftPoints.Contains("Form1"))
 			{
-				Point point5 = (Point)FormLayout.BasePoints["Form1"];
-				Point point6 = (Point)FormLayout.ShiftPoints["Form1"];
-				Point point7 = (Point)FormLayout.BasePoints[formName];
-				Point point8 = (Point)FormLayout.ShiftPoints[formName];
-				int x2 = point5.X + point6.X - point7.X - point8.X;
-				int y2 = point7.Y - point5.Y;
-				FormLayout.ResultPoints[formName] = new Point(x2, y2);
+				Point mainBase = (Point)FormLayout.BasePoints["Form1"];
+				Point mainShift = (Point)FormLayout.ShiftPoints["Form1"];
+				Point companionBase = (Point)FormLayout.BasePoints[formName];
+				Point companionShift = (Point)FormLayout.ShiftPoints[formName];
+				int x = mainBase.X + mainShift.X - companionBase.X - companionShift.X;
+				int y = companionBase.Y - mainBase.Y;
+				FormLayout.ResultPoints[formName] = new Point(x, y);
 			}
 		}
 		public static SortedList BasePoints = new SortedList();
