@@ -11,7 +11,6 @@ namespace Obvaza
     /// </summary>
     internal class Localizer
     {
-        // Methods
         public static void InitializeToolLabels()
         {
             ToolLabels["tool_OpenVideo"] = new string[] { "Open Video", "打开设备", "開啟設備" };
@@ -191,14 +190,12 @@ namespace Obvaza
         /// </summary>
         public static string PickTwoLanguages(string english, string chinese)
         {
-            string[] textArray1 = new string[] { english, chinese };
-            return PickByLanguage(textArray1);
+            return PickByLanguage(new string[] { english, chinese });
         }
 
         public static string PickThreeLanguages(string english, string simplified, string traditional)
         {
-            string[] textArray1 = new string[] { english, simplified, traditional };
-            return PickByLanguage(textArray1);
+            return PickByLanguage(new string[] { english, simplified, traditional });
         }
 
         /// <summary>
@@ -209,7 +206,6 @@ namespace Obvaza
             return Strings.StrConv(text, VbStrConv.TraditionalChinese, 0);
         }
 
-        // Fields
         public static SortedList ToolLabels = new SortedList();
         public static SortedList EnglishTerms = new SortedList();
         /// <summary>
