@@ -117,7 +117,6 @@ namespace tortatix
         private static void Insert(ref ArrayList nodes, ref ArrayList entry)
         {
             int depth = ((IntPair)entry[2]).Number;
-            string entryKey = ((StringPair)entry[0]).Value;
             int nodesDepth = 0;
             if ((nodes.Count > 2) && (nodes[2].GetType().ToString().IndexOf("IntPair") > 0))
             {
